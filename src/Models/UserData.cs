@@ -1,0 +1,68 @@
+using System;
+using System.Linq;
+using System.Web;
+using System.ComponentModel.DataAnnotations;
+namespace MvcApplication1.Models
+{
+    public class UserData:IUserData
+    {
+
+        public int Id { get; set; }
+        [Required(ErrorMessage = "Enter Name")]
+        public String name { get; set; }
+
+        [Display(Name="Enter City")]
+        [Required(ErrorMessage ="Enter city")]
+        public String city { get; set; }
+
+        [Display(Name="Enter Country")]
+        [Required(ErrorMessage="Enter country")]
+        public String country { get; set; }
+
+        [Required (ErrorMessage = "Enter email address")]
+        [DataType(DataType.EmailAddress)]
+        public String email { get; set; }
+
+        [Required(ErrorMessage = "Enter Password")]
+        [DataType(DataType.Password)]
+        public String password { get; set; }
+        public void add(user u) {
+
+            using (Database1Entities db = new Database1Entities())
+            {
+                db.users.Add(u);
+                db.SaveChanges();
+
+            }
+        }
+
+        public int search (String email, String password) {
+
+            Database1Entities db = new Database1Entities();
+            try
+            {
+                var exisitngUser = db.users.Where(x => x.email.Equals(email) && x.password.Equals(password));
+
+                if (exisitngUser.Count() > 0)
+                {
+
+                    return 1;
+                }
+                else
+                    return 0;
+            }
+            finally
+            {
+                if (db != null)
+                {
+                    ((IDisposable)db).Dispose();
+
+                }
+
+            }
+        }
+
+
+       
+    }
+}
