@@ -22,7 +22,7 @@ namespace MvcApplication1.Controllers
         public ActionResult postEvent()
         {
             if (Session["SessionUserID"] != null)
-                return View("postEvent");
+                return View("PostEvent");
             else
                 return RedirectToAction("Index", "Home");
 

@@ -90,7 +90,7 @@ namespace MvcApplication1.Controllers
 
         public ActionResult Signout()
         {
-            return View("index");
+            return View("Index");
         }
          public ActionResult Signout1()
         {

@@ -41,7 +41,7 @@ namespace MvcApplication1.Controllers
            
 
             place.add(p);
-            return RedirectToAction("../Home/index");
+            return RedirectToAction("../Home/Index");
 
 
         }
