@@ -40,6 +40,7 @@ public class SiteTests
         await register(id + "@x.org", "Ann");
         Assert.Equal("true", await client.GetStringAsync("/Home/CheckUserName?email=" + id + "@x.org"));
         Assert.Equal("false", await client.GetStringAsync("/Home/CheckUserName?email=" + id + "@y.org"));
+        Assert.DoesNotContain(id + "@x.orgpw", File.ReadAllText("../../../../src/App_Data/Database1.db"));
         Assert.Contains("Welcome, " + id, await signIn(id + "@x.org", "pw"));
         Assert.DoesNotContain("Welcome", await post("/", "/Home/login", "submit", "signout"));
         await signIn(id + "@x.org", "pw");
@@ -62,12 +63,14 @@ public class SiteTests
         await post("/Place/AddPlace", "/Place/AddPlace", "Name", "Cafe", "city", id, "country", "Norway", "lat", "59.9", "lng", "10.7", "type", "cafe", "phone", "1", "website", "cafe.no");
         Assert.Contains("\"Name\":\"Cafe\"", await client.GetStringAsync("/Home/CheckUserName1?place=cafe&searchTextField=" + id));
         Assert.Equal("0", await client.GetStringAsync("/Home/CheckUserName1?place=bar&searchTextField=" + id));
+        Assert.Contains("error occurred", await post("/Place/AddPlace", "/Place/AddPlace", "city", id));
     }
 
     [Fact]
     public async Task EventPostedWhenSignedInIsFoundByCityAndCategory()
     {
         Assert.Equal("/", (await client.GetAsync("/Event/postEvent")).RequestMessage.RequestUri.AbsolutePath);
+        await postEvent("Jazz");
         await register(id + "@x.org", "Ann");
         await signIn(id + "@x.org", "pw");
         Assert.Contains("Enter Event Name", await postEvent(""));

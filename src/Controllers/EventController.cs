@@ -31,6 +31,8 @@ namespace MvcApplication1.Controllers
         [ValidateAntiForgeryToken]
         public ActionResult postEvent(Event student)
         { 
+            if (Session["SessionUserID"] == null)
+                return RedirectToAction("Index", "Home");
             if (ModelState.IsValid)
             {
                 ev.add(student);

@@ -160,7 +160,7 @@ namespace MvcApplication1.Controllers
             String loc = Request["loc"];
             List<place> list;
             DateTime fromDate;
-            fromDate = default(DateTime);
+            fromDate = DateTime.Now;
             list = new List<place>();
             var existingUser = db.Events.Where(x => x.city.Equals(userName) && x.category.Equals(loc) && x.date>= fromDate.Date);
 

@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Security.Cryptography;
 using System.Web;
 using System.ComponentModel.DataAnnotations;
 namespace MvcApplication1.Models
@@ -30,6 +31,7 @@ namespace MvcApplication1.Models
 
             using (Database1Entities db = new Database1Entities())
             {
+                u.password = hash(u.password, Guid.NewGuid().ToByteArray());
                 db.users.Add(u);
                 db.SaveChanges();
 
@@ -41,7 +43,7 @@ namespace MvcApplication1.Models
             Database1Entities db = new Database1Entities();
             try
             {
-                var exisitngUser = db.users.Where(x => x.email.Equals(email) && x.password.Equals(password));
+                var exisitngUser = db.users.Where(x => x.email.Equals(email)).AsEnumerable().Where(x => x.password.Equals(hash(password, Convert.FromBase64String(x.password.Substring(0, 24)))));
 
                 if (exisitngUser.Count() > 0)
                 {
@@ -64,5 +66,9 @@ namespace MvcApplication1.Models
 
 
        
+        static String hash(String password, byte[] salt)
+        {
+            return Convert.ToBase64String(salt) + Convert.ToBase64String(new Rfc2898DeriveBytes(password, salt, 100000, HashAlgorithmName.SHA256).GetBytes(32));
+        }
     }
 }

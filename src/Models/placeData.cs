@@ -55,6 +55,7 @@ namespace MvcApplication1.Models
                 }
                 catch (DbEntityValidationException)
                 {
+                    throw;
                 }
             }
            }
