@@ -23,11 +23,11 @@ namespace MvcApplication1.Controllers
 
         [HttpPost]
         [ValidateAntiForgeryToken]
-        public ActionResult create(user student)
+        public ActionResult create(user u)
         {
             if (ModelState.IsValid)
             {
-                ud.add(student);
+                ud.add(u);
                 return RedirectToAction("../Home/Place");
             }
             else

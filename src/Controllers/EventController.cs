@@ -29,13 +29,13 @@ namespace MvcApplication1.Controllers
         }
         [HttpPost]
         [ValidateAntiForgeryToken]
-        public ActionResult postEvent(Event student)
+        public ActionResult postEvent(Event e)
         { 
             if (Session["SessionUserID"] == null)
                 return RedirectToAction("Index", "Home");
             if (ModelState.IsValid)
             {
-                ev.add(student);
+                ev.add(e);
                 return RedirectToAction("Index","Home");
             }
             else

@@ -52,15 +52,15 @@ namespace MvcApplication1.Controllers
             if (!submit.Equals("signout"))
             {
                 //verify and save to session
-                String e = Request["email"];
-                String p = Request["password"].ToString();
+                String email = Request["email"];
+                String password = Request["password"].ToString();
 
-                int s = ud.search(e, p);
+                int s = ud.search(email, password);
 
                 if (s == 1)
                 {
 
-                    Session["SessionUserID"] = e;
+                    Session["SessionUserID"] = email;
 
                     return RedirectToAction("Index");
 
@@ -117,9 +117,9 @@ namespace MvcApplication1.Controllers
 
         public JsonResult CheckUserName()
         {
-            String userName = Request["email"];
+            String email = Request["email"];
 
-            var existingUser = db.users.Where(x => x.email.Equals(userName));
+            var existingUser = db.users.Where(x => x.email.Equals(email));
 
             if (existingUser.Any())
             {
@@ -136,16 +136,16 @@ namespace MvcApplication1.Controllers
 
         public JsonResult CheckUserName1()
         {
-            String userName = Request["place"];
-            String loc = Request["searchTextField"];
+            String type = Request["place"];
+            String city = Request["searchTextField"];
             List<place> list;
             list = new List<place>();
-            var existingUser = db.places.Where(x => x.type.Equals(userName) && x.city.Equals(loc));
+            var places = db.places.Where(x => x.type.Equals(type) && x.city.Equals(city));
 
-            if (existingUser.Count() >0)
+            if (places.Count() >0)
             {
 
-                return Json(existingUser, JsonRequestBehavior.AllowGet);
+                return Json(places, JsonRequestBehavior.AllowGet);
             }
             else
             {
@@ -156,18 +156,18 @@ namespace MvcApplication1.Controllers
 
         public JsonResult CheckUserName2()
         {
-            String userName = Request["place"];
-            String loc = Request["loc"];
+            String city = Request["place"];
+            String category = Request["loc"];
             List<place> list;
             DateTime fromDate;
             fromDate = DateTime.Now;
             list = new List<place>();
-            var existingUser = db.Events.Where(x => x.city.Equals(userName) && x.category.Equals(loc) && x.date>= fromDate.Date);
+            var events = db.Events.Where(x => x.city.Equals(city) && x.category.Equals(category) && x.date>= fromDate.Date);
 
-            if (existingUser.Count() > 0)
+            if (events.Count() > 0)
             {
 
-                return Json(existingUser, JsonRequestBehavior.AllowGet);
+                return Json(events, JsonRequestBehavior.AllowGet);
             }
             else
             {

@@ -31,12 +31,12 @@ namespace MvcApplication1.Models
         [Display(Name = "Enter phone")]
         public String phone { get; set; }
 
-        public void add(Event u)
+        public void add(Event e)
         {
 
             using (Database1Entities db = new Database1Entities())
             {
-                db.Events.Add(u);
+                db.Events.Add(e);
                 db.SaveChanges();
 
             }

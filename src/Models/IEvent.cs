@@ -4,6 +4,6 @@ namespace MvcApplication1.Models
 {
     public interface IEvent
     {
-        void add(Event p);
+        void add(Event e);
     }
 }

@@ -43,9 +43,9 @@ namespace MvcApplication1.Models
             Database1Entities db = new Database1Entities();
             try
             {
-                var exisitngUser = db.users.Where(x => x.email.Equals(email)).AsEnumerable().Where(x => x.password.Equals(hash(password, Convert.FromBase64String(x.password.Substring(0, 24)))));
+                var existingUser = db.users.Where(x => x.email.Equals(email)).AsEnumerable().Where(x => x.password.Equals(hash(password, Convert.FromBase64String(x.password.Substring(0, 24)))));
 
-                if (exisitngUser.Count() > 0)
+                if (existingUser.Count() > 0)
                 {
 
                     return 1;

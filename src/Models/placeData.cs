@@ -43,14 +43,14 @@ namespace MvcApplication1.Models
         public String website { get; set; }
 
 
-        public void add(place u)
+        public void add(place p)
         {
             
             using (Database1Entities db = new Database1Entities())
             {
                 try
                 {
-                    db.places.Add(u);
+                    db.places.Add(p);
                     db.SaveChanges();
                 }
                 catch (DbEntityValidationException)
