@@ -138,8 +138,6 @@ namespace MvcApplication1.Controllers
         {
             String type = Request["place"];
             String city = Request["searchTextField"];
-            List<place> list;
-            list = new List<place>();
             var places = db.places.Where(x => x.type.Equals(type) && x.city.Equals(city));
 
             if (places.Count() >0)
@@ -158,10 +156,7 @@ namespace MvcApplication1.Controllers
         {
             String city = Request["place"];
             String category = Request["loc"];
-            List<place> list;
-            DateTime fromDate;
-            fromDate = DateTime.Now;
-            list = new List<place>();
+            DateTime fromDate = DateTime.Now;
             var events = db.Events.Where(x => x.city.Equals(city) && x.category.Equals(category) && x.date>= fromDate.Date);
 
             if (events.Count() > 0)

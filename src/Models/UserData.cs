@@ -57,7 +57,7 @@ namespace MvcApplication1.Models
             {
                 if (db != null)
                 {
-                    ((IDisposable)db).Dispose();
+                    db.Dispose();
 
                 }
 

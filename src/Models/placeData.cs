@@ -1,7 +1,6 @@
 using System;
 using System.Web;
 using System.ComponentModel.DataAnnotations;
-using System.Data.Entity.Validation;
 
 namespace MvcApplication1.Models
 {
@@ -48,15 +47,8 @@ namespace MvcApplication1.Models
             
             using (Database1Entities db = new Database1Entities())
             {
-                try
-                {
-                    db.places.Add(p);
-                    db.SaveChanges();
-                }
-                catch (DbEntityValidationException)
-                {
-                    throw;
-                }
+                db.places.Add(p);
+                db.SaveChanges();
             }
            }
 
