@@ -23,7 +23,7 @@ namespace MvcApplication1.Controllers
         {
             if (Session["SessionUserID"] != null)
             {
-                ViewBag.x = Session["SessionUserID"];
+                ViewBag.email = Session["SessionUserID"];
                 return View();
             }
 
@@ -55,9 +55,9 @@ namespace MvcApplication1.Controllers
                 String email = Request["email"];
                 String password = Request["password"].ToString();
 
-                int s = ud.search(email, password);
+                int found = ud.search(email, password);
 
-                if (s == 1)
+                if (found == 1)
                 {
 
                     Session["SessionUserID"] = email;
